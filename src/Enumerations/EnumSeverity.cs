@@ -1,0 +1,7 @@
+namespace Quest.MaintenancePlan.Interfaces.Enumerations
+{
+    /// <summary>
+    /// Severity of a logged message.
+    /// </summary>
+    public enum EnumSeverity { Information, Error, Warning }; 
+}

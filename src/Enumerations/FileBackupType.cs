@@ -1,0 +1,12 @@
+namespace Quest.MaintenancePlan.Interfaces.Enumerations
+{
+	/// <summary>
+	/// Kind of file entry to match.
+	/// </summary>
+	public enum FileBackupType
+	{
+		FileBackup,
+		FileReport,
+		FileAny
+	}
+}

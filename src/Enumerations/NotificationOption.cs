@@ -1,0 +1,12 @@
+namespace Quest.MaintenancePlan.Interfaces.Enumerations
+{
+	/// <summary>
+	/// When a notice is sent.
+	/// </summary>
+	public enum NotificationOption
+	{
+		None,
+		Every,
+		Failure
+	}
+}
