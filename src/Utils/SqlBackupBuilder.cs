@@ -776,11 +776,11 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 		    // The -SingleFile option is valid only when the Backupmedia value (or the underlying GUI value) 
 			// for backups is FILE. It is invalid when the backups are saved to other devices or media.
-			if (backupMedia == EnumBackupDeviceType.File)
+			if (backupMedia == EnumBackupDeviceType.Disk)
 			{
-				// TogetherWithFullBackup maps to 0 and every other set maps to 1. The comparison
+				// SelfContained maps to 0 and every other set maps to 1. The comparison
 				// is made on the underlying integer values.
-				ScriptConsts.AppendFormat01(sb, "-SingleFile", (int)backupSet == (int)SmartDiffBackupSet.TogetherWithFullBackup ? 0 : 1);
+				ScriptConsts.AppendFormat01(sb, "-SingleFile", (int)backupSet == (int)SmartDiffBackupSet.SelfContained ? 0 : 1);
 				if (backupSet == SmartDiffBackupSet.SeparateBackup)
 				{
 					if (verifyExistsPrior)
