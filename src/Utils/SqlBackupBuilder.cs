@@ -527,7 +527,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 
 		public SqlBackupBuilder AppendReliability(Reliability reliability)
 		{
-			if (reliability != Reliability.Default)
+			if (reliability != Reliability.None)
 			{
 				ScriptConsts.AppendFormat01(sb, "-Reliability", (int)reliability);
 			}
