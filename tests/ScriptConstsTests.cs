@@ -61,7 +61,7 @@ namespace MaintenancePlan.Interfaces.Tests
 				var sb = new StringBuilder();
 				ScriptConsts.AppendFormat01(sb, "-Value", 1.5);
 				Assert.Equal("-Value 1.5 ", sb.ToString());
-				Assert.Equal("2,5", ScriptConsts.Format("{0},{1}", 2, 5));
+				Assert.Equal("2.5", ScriptConsts.Format("{0}", 2.5));
 			}
 			finally
 			{
