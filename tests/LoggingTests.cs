@@ -23,10 +23,12 @@ namespace MaintenancePlan.Interfaces.Tests
 					Assert.Same(log, LogManager.Log);
 
 					LogManager.Log.Info("started");
+					LogManager.Log.Info("plan {Nightly}");
 					LogManager.Log.DebugFormat("hidden {0}", 1);
 					LogManager.Log.Warn("hidden", new InvalidOperationException("hidden"));
 					LogManager.Log.ErrorFormat(CultureInfo.InvariantCulture, "failed after {0:F1} s", 1.5);
 					LogManager.Log.Error("copy failed", new InvalidOperationException("disk full"));
+					LogManager.Log.Error("copy failed", new InvalidOperationException("bad {path}"));
 				}
 				using (var log = new FileLog(fileName) { IsFatalEnabled = true })
 				{
@@ -36,9 +38,12 @@ namespace MaintenancePlan.Interfaces.Tests
 				Assert.Equal(new[]
 				{
 					"[INFO] started",
+					"[INFO] plan {Nightly}",
 					"[ERROR] failed after 1.5 s",
 					"[ERROR] copy failed",
 					"System.InvalidOperationException: disk full",
+					"[ERROR] copy failed",
+					"System.InvalidOperationException: bad {path}",
 					"[FATAL] appended"
 				}, File.ReadAllLines(fileName));
 			}

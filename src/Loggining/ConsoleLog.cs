@@ -15,7 +15,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     protected override void ExceptionFormat(IFormatProvider provider, Exception exception)
     {
-      EmitErrorLine(provider, exception.ToString());
+      EmitErrorLine(provider, "{0}", exception.ToString());
     }
 
     private static void EmitOutLine(IFormatProvider provider, string message, params object[] args)

@@ -127,7 +127,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     protected override void ExceptionFormat(IFormatProvider provider, Exception exception)
     {
-      this.EmitOutLine(provider, exception.ToString());
+      this.EmitOutLine(provider, "{0}", exception.ToString());
     }
   }
 }

@@ -102,27 +102,27 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     public void Debug(object message)
     {
-      this.DebugFormat(message.ToString());
+      this.DebugFormat("{0}", message.ToString());
     }
 
     public void Info(object message)
     {
-      this.InfoFormat(message.ToString());
+      this.InfoFormat("{0}", message.ToString());
     }
 
     public void Warn(object message)
     {
-      this.WarnFormat(message.ToString());
+      this.WarnFormat("{0}", message.ToString());
     }
 
     public void Error(object message)
     {
-      this.ErrorFormat(message.ToString());
+      this.ErrorFormat("{0}", message.ToString());
     }
 
     public void Fatal(object message)
     {
-      this.FatalFormat(message.ToString());
+      this.FatalFormat("{0}", message.ToString());
     }
 
     /// <summary>
@@ -131,7 +131,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
     /// </summary>
     public void Debug(object message, Exception exception)
     {
-      this.DebugFormat(message.ToString());
+      this.DebugFormat("{0}", message.ToString());
       if (this.IsDebugEnabled)
       {
         this.ExceptionFormat(null, exception);
@@ -140,7 +140,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     public void Info(object message, Exception exception)
     {
-      this.InfoFormat(message.ToString());
+      this.InfoFormat("{0}", message.ToString());
       if (this.IsInfoEnabled)
       {
         this.ExceptionFormat(null, exception);
@@ -149,7 +149,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     public void Warn(object message, Exception exception)
     {
-      this.WarnFormat(message.ToString());
+      this.WarnFormat("{0}", message.ToString());
       if (this.IsWarnEnabled)
       {
         this.ExceptionFormat(null, exception);
@@ -158,7 +158,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     public void Error(object message, Exception exception)
     {
-      this.ErrorFormat(message.ToString());
+      this.ErrorFormat("{0}", message.ToString());
       if (this.IsErrorEnabled)
       {
         this.ExceptionFormat(null, exception);
@@ -167,7 +167,7 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     public void Fatal(object message, Exception exception)
     {
-      this.FatalFormat(message.ToString());
+      this.FatalFormat("{0}", message.ToString());
       if (this.IsFatalEnabled)
       {
         this.ExceptionFormat(null, exception);
