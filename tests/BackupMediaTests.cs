@@ -56,6 +56,7 @@ namespace MaintenancePlan.Interfaces.Tests
 			Assert.Equal(-1, a.CompareTo(new BackupMedia("B", @"C:\a.bak", LiteSpeedBackupDeviceType.File)));
 			Assert.Equal(-1, a.CompareTo("A"));
 			Assert.Equal(-1, a.CompareTo(null));
+			Assert.Equal(-1, new BackupMedia(null, @"C:\b.bak", LiteSpeedBackupDeviceType.File).CompareTo(a));
 
 			var set = new BackupMediaSet("Weekly", null, 1, 1, 1, DateTime.MinValue);
 			Assert.Null(set.BackupContent);

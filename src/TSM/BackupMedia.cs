@@ -74,7 +74,7 @@ namespace Quest.MaintenancePlan.Interfaces.TSM
         return -1;
 
       BackupMedia other=(BackupMedia)obj;
-      if (0!=Name.CompareTo(other.Name)) 
+      if (0!=string.Compare(Name, other.Name)) 
         return -1;
 
       if (Type!=other.Type) 
