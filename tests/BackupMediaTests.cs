@@ -36,6 +36,7 @@ namespace MaintenancePlan.Interfaces.Tests
 			Assert.Equal(LiteSpeedBackupDeviceType.BackupDevice, logical.Type);
 			Assert.Equal("1,Nightly", logical.CompactName);
 			Assert.Equal(LiteSpeedBackupDeviceType.File, new BackupDevice(@"1,C:\a.bak").Type);
+			Assert.Equal(@"1,C:\Sales, Finance\a.bak", new BackupDevice(@"1,C:\Sales, Finance\a.bak").CompactLocation);
 			Assert.Equal(-1, logical.CompareTo("Nightly"));
 			Assert.Throws<IndexOutOfRangeException>(() => new BackupDevice("1"));
 			Assert.Throws<FormatException>(() => new BackupDevice("tape,x"));

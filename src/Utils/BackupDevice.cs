@@ -29,7 +29,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
     /// </summary>
     public BackupDevice(string compactDevice)
     {
-      string[] parts = compactDevice.Split(',');
+      string[] parts = compactDevice.Split(new char[] { ',' }, 2);
       BackupPhisycalDestinationDeviceList dev=(BackupPhisycalDestinationDeviceList)int.Parse(parts[0]);
       switch (dev)
       {
