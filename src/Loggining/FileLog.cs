@@ -76,18 +76,6 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     private void EmitOutLine(IFormatProvider provider, string message, params object[] args)
     {
-      if (this.fs == null)
-      {
-        FileMode fm = FileMode.Create;
-        if (File.Exists(FileName))
-        {
-          fm = FileMode.Append;
-        }
-        // Opened on first write. ReadWrite sharing lets other processes open the same file, while
-        // the named mutex orders their writes.
-        this.fs = new FileStream(this.FileName, fm, FileAccess.Write, FileShare.ReadWrite);
-        this.sw = new StreamWriter(this.fs);
-      }
       bool forLock = false;
       object obj = null;
 
@@ -95,6 +83,18 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
       {
         Monitor.Enter(obj = this.SyncRoot, ref forLock);
 
+        if (this.fs == null && !this.Disposed)
+        {
+          FileMode fm = FileMode.Create;
+          if (File.Exists(FileName))
+          {
+            fm = FileMode.Append;
+          }
+          // Opened on first write. ReadWrite sharing lets other processes open the same file,
+          // while the named mutex orders their writes.
+          this.fs = new FileStream(this.FileName, fm, FileAccess.Write, FileShare.ReadWrite);
+          this.sw = new StreamWriter(this.fs);
+        }
         if (this.sw != null)
         {
           this.mutex.WaitOne();
