@@ -962,7 +962,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 
 		public override int GetHashCode()
 		{
-			return sb.GetHashCode();
+			return sb.ToString().GetHashCode();
 		}
 
 		public override bool Equals(object obj)
