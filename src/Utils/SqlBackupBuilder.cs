@@ -53,7 +53,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (verifyIntegrity)
 			{
-				ScriptConsts.AppendFormat0(sb, "-VrfyBackup");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csVrfyBackup);
 			}
 			return this;
 		}
@@ -62,7 +62,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			// Automatic file creation always forces DISK media, whatever backupMedia holds. The
 			// enum name in upper case is the token passed on.
-			ScriptConsts.AppendFormat01(sb, "-BkUpMedia", (autoCreation ? EnumBackupDeviceType.Disk : backupMedia).ToString().ToUpperInvariant());
+			ScriptConsts.AppendFormat01(sb, ScriptConsts.csBkUpMedia, (autoCreation ? EnumBackupDeviceType.Disk : backupMedia).ToString().ToUpperInvariant());
 			return this;
 		}
 
@@ -71,21 +71,21 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			if (enabledDelete)
 			{
 				// The unit gets an "S" appended, so "day" with 7 gives "-DelBkUps 7DAYS".
-				ScriptConsts.AppendFormat(sb, "{0} {1}{2}S ", "-DelBkUps", timeUnits, typeTimeUnit.ToUpperInvariant());
+				ScriptConsts.AppendFormat(sb, "{0} {1}{2}S ", ScriptConsts.csDelBkUps, timeUnits, typeTimeUnit.ToUpperInvariant());
 			}
 			return this;
 		}
 
 		public SqlBackupBuilder AppendBackupAction(bool backupLog, bool autoCreation, string autoFolderPath, ArrayList manualList)
 		{
-			ScriptConsts.AppendFormat0(sb, !backupLog ? "-BkUpDB" : "-BkUpLog");
+			ScriptConsts.AppendFormat0(sb, !backupLog ? ScriptConsts.csBkUpDB : ScriptConsts.csBkUpLog);
 			if (autoCreation)
 			{
 				// With automatic creation, an empty folder falls back to "-UseDefDir"; otherwise
 				// the folder is written quoted, with its trailing delimiter removed.
 				ScriptConsts.AppendFormat0(sb, 
 					string.IsNullOrEmpty(autoFolderPath) ? 
-					"-UseDefDir" : 
+					ScriptConsts.csUseDefDir : 
 					ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(autoFolderPath)));
 			}
 			else
@@ -107,7 +107,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 						ScriptConsts.AppendFormat0(sb, ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(file.Trim())));
 					}
 				}
-				ScriptConsts.AppendFormat0(sb, "-BkFileName");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csBkFileName);
 			}
 			return this;
 		}
@@ -127,37 +127,37 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 						// for SqlBackupAgent 5.0
 					if ((excludeMode & ExcludeMode.Selected) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "-Exclude");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csExclude);
 					}
 
 					if ((excludeMode & ExcludeMode.Offline) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "-IgnoreOffline");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csAllowOnLine);
 					}
 				}
 				else
 				{
 					// In the newer format, "-Exclude" is written even when no known flag is set,
 					// so it can be followed by nothing but "-Ordered" or the next option.
-					ScriptConsts.AppendFormat0(sb, "-Exclude");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csExclude);
 					if ((excludeMode & ExcludeMode.Deleted) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "Deleted");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csDeleted);
 					}
 
 					if ((excludeMode & ExcludeMode.Selected) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "Selected");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csSelected);
 					}
 
 					if ((excludeMode & ExcludeMode.Offline) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "Offline");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csOffline);
 					}
 
 					if ((excludeMode & ExcludeMode.LogShippng) != 0)
 					{
-						ScriptConsts.AppendFormat0(sb, "LogShippng");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csLogShippng);
 					}
 
 					// The replica, primary, secondary and read-only keywords are only understood
@@ -167,22 +167,22 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 					{
 						if ((excludeMode & ExcludeMode.PreferredReplicaSettings) != 0)
 						{
-							ScriptConsts.AppendFormat0(sb, "IgnoreReplica");
+							ScriptConsts.AppendFormat0(sb, ScriptConsts.csIgnoreReplica);
 						}
 
 						if ((excludeMode & ExcludeMode.Primary) != 0)
 						{
-							ScriptConsts.AppendFormat0(sb, "Primary");
+							ScriptConsts.AppendFormat0(sb, ScriptConsts.csPrimary);
 						}
 
 						if ((excludeMode & ExcludeMode.Secondary) != 0)
 						{
-							ScriptConsts.AppendFormat0(sb, "Secondary");
+							ScriptConsts.AppendFormat0(sb, ScriptConsts.csSecondary);
 						}
 
 						if ((excludeMode & ExcludeMode.ReadOnly) != 0)
 						{
-							ScriptConsts.AppendFormat0(sb, "ReadOnly");
+							ScriptConsts.AppendFormat0(sb, ScriptConsts.csReadOnly);
 						}
 					}
 
@@ -192,7 +192,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 					{
 						foreach (string str in excludeMasks)
 						{
-							sb.AppendFormat("{0}{1} ", "Mask:", ScriptConsts.DoubleQuotedStr(str));
+							sb.AppendFormat(ScriptConsts.csFormat0x1, ScriptConsts.csMask, ScriptConsts.DoubleQuotedStr(str));
 						}
 					}
 
@@ -200,7 +200,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 					{
 						foreach (string excludeRegex in excludeRegexs)
 						{
-							sb.AppendFormat("{0}{1} ", "Regex:", ScriptConsts.DoubleQuotedStr(excludeRegex));
+							sb.AppendFormat(ScriptConsts.csFormat0x1, ScriptConsts.csRegex, ScriptConsts.DoubleQuotedStr(excludeRegex));
 						}
 					}
 				}
@@ -209,7 +209,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// "-Ordered" is written regardless of excludeMode or the agent version.
 			if (ordered)
 			{
-				sb.AppendFormat("{0} ", "-Ordered");
+				sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.csOrdered);
 			}
 			return this;
 		}
@@ -217,7 +217,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (ñreateSubFolder)
 			{
-				ScriptConsts.AppendFormat0(sb, "-CrBkSubDir");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csCrBkSubDir);
 			}
 			return this;
 		}
@@ -226,7 +226,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (autoCreation && !string.IsNullOrEmpty(fileExtension))
 			{
-				sb.AppendFormat("{0} {1} ", "-BkExt", ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(fileExtension)));
+				sb.AppendFormat(ScriptConsts.csFormat01, ScriptConsts.csBkExt, ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(fileExtension)));
 			}
 			return this;
 		}
@@ -235,7 +235,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (noInit)
 			{
-				sb.AppendFormat("{0} ", "-NOINIT");
+				sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.csNoINIT);
 			}
 			return this;
 		}
@@ -244,7 +244,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (backupCopyOnly)
 			{
-				ScriptConsts.AppendFormat01(sb, "-With", ScriptConsts.DoubleQuotedStr("COPY_ONLY"));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csWith, ScriptConsts.DoubleQuotedStr(ScriptConsts.csCopyOnly));
 			}
 			return this;
 		}
@@ -255,11 +255,11 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			{
 				if (inDays)
 				{
-					ScriptConsts.AppendFormat01(sb, "-Retaindays", retainDays);
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csRetaindays, retainDays);
 				}
 				else
 				{
-					ScriptConsts.AppendFormat01(sb, "-Expiration", 
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csExpiration, 
 						ScriptConsts.DoubleQuotedStr(
 						string.Format("{0:d4}{1:d2}{2:d2} ", expireDate.Year, expireDate.Month, expireDate.Day) +
 						string.Format("{0:d2}:{1:d2}:00.000", DateTime.Now.Hour, DateTime.Now.Minute)));
@@ -272,7 +272,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!liteSpeedEnabled)
 			{
-				sb.AppendFormat("{0} ", "-NativeBkUp");
+				sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.csNativeBkUp);
 			}
 			return this;
 		}
@@ -281,7 +281,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (differentialBackup)
 			{
-				sb.AppendFormat("{0} ", "-Differential");
+				sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.csDifferential);
 			}
 			return this;
 		}
@@ -290,13 +290,13 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (isFileGroups && !string.IsNullOrEmpty(fileGroups) && (fileGroups.Length > 0))
 			{
-				sb.AppendFormat("{0} ", "-FileGroups");
+				sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.csFileGroups);
 				foreach (string str in fileGroups.Split(','))
 				{
 					string item = str.Trim();
 					if (!string.IsNullOrEmpty(item))
 					{
-						sb.AppendFormat("{0} ", ScriptConsts.DoubleQuotedStr(item));
+						sb.AppendFormat(ScriptConsts.csFormat0, ScriptConsts.DoubleQuotedStr(item));
 					}
 				}
 			}
@@ -321,16 +321,16 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 				case DatabaseSelectionType.WildcardExpression:
 					foreach (string item in wildCard)
 					{
-						ScriptConsts.AppendFormat(sbdb, "{0}{1} ",
-							"Mask:",
+						ScriptConsts.AppendFormat(sbdb, ScriptConsts.csFormat0x1,
+							ScriptConsts.csMask,
 							ScriptConsts.DoubleQuotedStr(item));
 					}
 					break;
 				case DatabaseSelectionType.RegexExpression:
 					foreach (string item in regexExp)
 					{
-						ScriptConsts.AppendFormat(sbdb, "{0}{1} ",
-							"Regex:",
+						ScriptConsts.AppendFormat(sbdb, ScriptConsts.csFormat0x1,
+							ScriptConsts.csRegex,
 							ScriptConsts.DoubleQuotedStr(item));
 					}
 
@@ -350,15 +350,15 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 						case DatabaseSelectionType.All:
 							// Any selection type not matched here leaves strType empty, so an
 							// empty quoted token is written.
-							strType = "All Databases".ToUpperInvariant();
+							strType = ScriptConsts.csAllDatabases.ToUpperInvariant();
 							break;
 
 						case DatabaseSelectionType.System:
-							strType = "All System Databases".ToUpperInvariant();
+							strType = ScriptConsts.csAllSystemDatabases.ToUpperInvariant();
 							break;
 
 						case DatabaseSelectionType.User:
-							strType = "All User Databases".ToUpperInvariant();
+							strType = ScriptConsts.csAllUserDatabases.ToUpperInvariant();
 							break;
 					}
 					ScriptConsts.AppendFormat0(sbdb, ScriptConsts.DoubleQuotedStr(strType));
@@ -413,14 +413,14 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!string.IsNullOrEmpty(id) && !string.IsNullOrEmpty(caption))
 			{
-				ScriptConsts.AppendFormat(sb, "{0} {1} {2} ", "-RunId", ScriptConsts.DoubleQuotedStr(id), ScriptConsts.DoubleQuotedStr(caption));
+				ScriptConsts.AppendFormat(sb, ScriptConsts.csFormat01x2, ScriptConsts.csRunId, ScriptConsts.DoubleQuotedStr(id), ScriptConsts.DoubleQuotedStr(caption));
 			}
 			return this;
 		}
 
 		public SqlBackupBuilder AppendNoOutput()
 		{
-			ScriptConsts.AppendFormat0(sb, "-NO_OUTPUT");
+			ScriptConsts.AppendFormat0(sb, ScriptConsts.csNO_OUTPUT);
 			return this;
 		}
 
@@ -435,7 +435,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			// The procedure name follows the isLiteSpeed flag, and "GO" ends the batch.
 			return ScriptConsts.Format("execute master..{0} N{1}\nGO\n", 
-				isLiteSpeed ? "xp_slssqlmaint" : "xp_sqlmaint",  
+				isLiteSpeed ? ScriptConsts.slssqlmaint : ScriptConsts.sqlmaint,  
 				ToQuotedString());
 		}
 
@@ -443,7 +443,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!string.IsNullOrEmpty(comment))
 			{
-				ScriptConsts.AppendFormat01(sb, "-Comment", ScriptConsts.DoubleQuotedStr(comment));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csComment, ScriptConsts.DoubleQuotedStr(comment));
 			}
 
 			return this;
@@ -456,7 +456,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			// One of the two switches is always written, so callers get an explicit choice either
 			// way.
-			ScriptConsts.AppendFormat0(sb, optimizeOlr ? "-OPTOLR" : "-NOOPTOLR");
+			ScriptConsts.AppendFormat0(sb, optimizeOlr ? ScriptConsts.csOPTOLR : ScriptConsts.csNOOPTOLR);
 
 			return this;
 		}
@@ -466,7 +466,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// Zero or a negative thread count leaves the agent default in place.
 			if (backupThreads > 0)
 			{
-				ScriptConsts.AppendFormat01(sb, "-Threads", backupThreads);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csThreads, backupThreads);
 			}
 			return this;
 		}
@@ -477,7 +477,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// Affinity. Any other value, including 0, is written.
 			if (throttle != -1)
 			{
-				ScriptConsts.AppendFormat01(sb, "-Throttle", throttle);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csThrottle, throttle);
 			}
 			return this;
 		}
@@ -486,7 +486,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (bufferCount != -1)
 			{
-				ScriptConsts.AppendFormat01(sb, "-BufferCount", bufferCount);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csBufferCount, bufferCount);
 			}
 			return this;
 		}
@@ -495,7 +495,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (maxTransferSize != -1)
 			{
-				ScriptConsts.AppendFormat01(sb, "-MaxTransferSize", maxTransferSize);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csMaxTransferSize, maxTransferSize);
 			}
 			return this;
 		}
@@ -504,7 +504,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (priority != PriorityType.NotSet)
 			{
-				ScriptConsts.AppendFormat01(sb, "-Priority", (int)priority);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csPriority, (int)priority);
 			}
 			return this;
 		}
@@ -512,7 +512,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		public SqlBackupBuilder AppendLogging(LoggingType logging)
 		{
 			// Logging is always written as its integer value, even for the default.
-			ScriptConsts.AppendFormat01(sb, "-Logging", (int)logging);
+			ScriptConsts.AppendFormat01(sb, ScriptConsts.csLogging, (int)logging);
 			return this;
 		}
 
@@ -520,7 +520,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (affinity != -1)
 			{
-				ScriptConsts.AppendFormat01(sb, "-Affinity", affinity);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csAffinity, affinity);
 			}
 			return this;
 		}
@@ -529,7 +529,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (reliability != Reliability.None)
 			{
-				ScriptConsts.AppendFormat01(sb, "-Reliability", (int)reliability);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csReliability, (int)reliability);
 			}
 			return this;
 		}
@@ -543,17 +543,17 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 				// Version610 get none of them.
 				if ((diskRetryCount != -1) || (diskRetryWait != -1))
 				{
-					ScriptConsts.AppendFormat0(sb, "-X");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csIOFlag);
 				}
 
 				if (diskRetryCount != -1)
 				{
-					ScriptConsts.AppendFormat01(sb, "DISK_RETRY_COUNT", diskRetryCount);
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.IOFlag_DISK_RETRY_COUNT, diskRetryCount);
 				}
 
 				if (diskRetryWait != -1)
 				{
-					ScriptConsts.AppendFormat01(sb, "DISK_RETRY_WAIT", diskRetryWait);
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.IOFlag_DISK_RETRY_WAIT, diskRetryWait);
 				}
 			}
 			return this;
@@ -563,7 +563,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (dblClick)
 			{
-				ScriptConsts.AppendFormat0(sb, "-DblClick");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csDblClick);
 				// 2 selects the stub-loader-only mode and 1 the full mode.
 				ScriptConsts.Append(sb, stubloaderOnly ? "2 " : "1 ");
 			}
@@ -576,8 +576,8 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// through Crypt.EncryptKey before it is quoted.
 			if (enabled && !string.IsNullOrEmpty(password))
 			{
-				ScriptConsts.AppendFormat01(sb, "-CryptLevel", (int)level);
-				ScriptConsts.AppendFormat01(sb, "-jobp", ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(password)));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csCryptLevel, (int)level);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csJobp, ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(password)));
 			}
 			return this;
 		}
@@ -590,13 +590,13 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			if ((compression == AdaptiveCompression.None) || ScriptConsts.Version650.CompareTo(version) >= 0) // ReSharper disable once PossibleNullReferenceException
 			{
 				// for SqlBackupAgent 6.5 and any ls
-				ScriptConsts.AppendFormat01(sb, "-CompressionLevel", compressionLevel);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csCompressionLevel, compressionLevel);
 			}
 			else
 			{
 				// The enum member name, lower-cased, is the value passed on the command line, so
 				// renaming a member changes the emitted option.
-				ScriptConsts.AppendFormat01(sb, "-AdaptiveCompression", compression.ToString().ToLowerInvariant());
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csAdaptiveCompression, compression.ToString().ToLowerInvariant());
 			}
 			return this;
 		}
@@ -605,7 +605,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (append && (mirrorPathList != null) && (mirrorPathList.Count > 0))
 			{
-				ScriptConsts.AppendFormat0(sb, "-Mirror");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csMirror);
 				foreach (string mirrorPath in mirrorPathList)
 				{
 					ScriptConsts.AppendFormat0(sb, ScriptConsts.DoubleQuotedStr(mirrorPath));
@@ -618,7 +618,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (append && (attachedPathList != null) && (attachedPathList.Count > 0))
 			{
-				ScriptConsts.AppendFormat0(sb, "-Attached");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csAttached);
 				foreach (string attached in attachedPathList)
 				{
 					ScriptConsts.AppendFormat0(sb, ScriptConsts.DoubleQuotedStr(attached));
@@ -637,14 +637,14 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 				// for SqlBackupAgent 6.5
 				if ((autoCreation || useTsm) && !string.IsNullOrEmpty(fileTemplate))
 				{
-					ScriptConsts.AppendFormat01(sb, "-Default", ScriptConsts.DoubleQuotedStr(fileTemplate));
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csDefault, ScriptConsts.DoubleQuotedStr(fileTemplate));
 				}
 			}
 			else
 			{
 				if (!string.IsNullOrEmpty(timestampSuffix) && !useTsm)
 				{
-					ScriptConsts.AppendFormat01(sb, "-FmtMask", ScriptConsts.DoubleQuotedStr(timestampSuffix));
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csFmtMask, ScriptConsts.DoubleQuotedStr(timestampSuffix));
 				}
 			}
 			return this;
@@ -655,7 +655,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!useGenerate && !string.IsNullOrEmpty(clientNode))
 			{
-				ScriptConsts.AppendFormat01(sb, "-TSMClientNode", ScriptConsts.DoubleQuotedStr(clientNode));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csTSMClientNode, ScriptConsts.DoubleQuotedStr(clientNode));
 			}
 			return this;
 		}
@@ -665,7 +665,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			if (!useGenerate && !string.IsNullOrEmpty(clientOwnerPassword))
 			{
 				// The owner password is stored encrypted, and only when it is not generated.
-				ScriptConsts.AppendFormat01(sb, "-TSMClientOwnerPWD", ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(clientOwnerPassword)));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csTSMClientOwnerPWD, ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(clientOwnerPassword)));
 			}
 			return this;
 		}
@@ -674,7 +674,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!string.IsNullOrEmpty(configFile))
 			{
-				ScriptConsts.AppendFormat01(sb, "-TSMConfigFile", ScriptConsts.DoubleQuotedStr(configFile));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csTSMConfigFile, ScriptConsts.DoubleQuotedStr(configFile));
 			}
 			return this;
 		}
@@ -683,7 +683,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (!string.IsNullOrEmpty(managementClass))
 			{
-				ScriptConsts.AppendFormat01(sb, "-TSMManagementClass", ScriptConsts.DoubleQuotedStr(managementClass));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csTSMManagementClass, ScriptConsts.DoubleQuotedStr(managementClass));
 			}
 			return this;
 		}
@@ -692,7 +692,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (deviceTimeoutMinutes > 0)
 			{
-				ScriptConsts.AppendFormat01(sb, "-TSMDeviceTimeoutMinutes", deviceTimeoutMinutes);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csTSMDeviceTimeoutMinutes, deviceTimeoutMinutes);
 			}
 			return this;
 		}
@@ -701,7 +701,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (objects != null && objects.Count > 0)
 			{
-				ScriptConsts.AppendFormat0(sb, "-TSMObject");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csTSMObject);
 				foreach (string obj in objects)
 				{
 					ScriptConsts.AppendFormat0(sb, ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(obj)));
@@ -714,7 +714,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (objectPaths != null && objectPaths.Count > 0)
 			{
-				ScriptConsts.AppendFormat0(sb, "-TSMObjectPath");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csTSMObjectPath);
 				foreach (string objectPath in objectPaths)
 				{
 					ScriptConsts.AppendFormat0(sb, ScriptConsts.DoubleQuotedStr(ScriptConsts.ExcludeTrailingPathDelimiter(objectPath)));
@@ -727,10 +727,10 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			// Update performed if the DBMS modification time or current full data backup header creation
 			// time plus CurrentTimeDifference is less than current instance time.
-			ScriptConsts.AppendFormat(sb, "{0} {1}{2}S ", "-SmartDiff", timeUnits, typeTimeUnit.ToUpperInvariant());
+			ScriptConsts.AppendFormat(sb, "{0} {1}{2}S ", ScriptConsts.csSmartDiff, timeUnits, typeTimeUnit.ToUpperInvariant());
 			// differential backup will be performed if it is determined that either the size or data modification 
 			// time was changed by at least percentChanged percent from changes
-			ScriptConsts.AppendFormat01(sb, (dataDelta ? "-DataDelta" : "-SizeDelta"), percentChanged);
+			ScriptConsts.AppendFormat01(sb, (dataDelta ? ScriptConsts.csDataDelta : ScriptConsts.csSizeDelta), percentChanged);
 
 			return this;
 		}
@@ -738,7 +738,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (excludeDaysOfWeek > 0)
 			{
-				ScriptConsts.AppendFormat0(sb, "-ExcludeDays");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csExcludeDays);
 				// Days are written in the order of ShortWeekDays, not the order of the flags.
 				// Zero, or any negative value, writes nothing.
 				foreach (string day in ScriptConsts.ShortWeekDays)
@@ -756,7 +756,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (verification != VerificationOption.None)
 			{
-				ScriptConsts.AppendFormat01(sb, "-VerifyOpt", verification);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csVerifyOp, verification);
 			}
 			return this;
 		}
@@ -765,8 +765,8 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (notification != NotificationOption.None && !string.IsNullOrEmpty(agentOperator))
 			{
-				ScriptConsts.AppendFormat01(sb, "-NotifyOpt", notification);
-				ScriptConsts.AppendFormat01(sb, "-NotifyAgent", ScriptConsts.DoubleQuotedStr(agentOperator));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csNotify, notification);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csNotifyAgent, ScriptConsts.DoubleQuotedStr(agentOperator));
 			}
 			return this;
 		}
@@ -780,13 +780,13 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			{
 				// SelfContained maps to 0 and every other set maps to 1. The comparison
 				// is made on the underlying integer values.
-				ScriptConsts.AppendFormat01(sb, "-SingleFile", (int)backupSet == (int)SmartDiffBackupSet.SelfContained ? 0 : 1);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csSingleFile, (int)backupSet == (int)SmartDiffBackupSet.SelfContained ? 0 : 1);
 				if (backupSet == SmartDiffBackupSet.SeparateBackup)
 				{
 					if (verifyExistsPrior)
 					{
 						// Requires a full backup before a differential backup will be performed.
-						ScriptConsts.AppendFormat0(sb, "-RequireFull");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csRequireFull);
 
 						// A null folder is turned into an empty string first, so the empty check
 						// below also covers null. "-AltBkpDir" needs a non-empty folder,
@@ -797,7 +797,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 						{
 							if (checkAlternateFolder)
 							{
-								ScriptConsts.AppendFormat01(sb, "-AltBkpDir", ScriptConsts.DoubleQuotedStr(alt));
+								ScriptConsts.AppendFormat01(sb, ScriptConsts.csAltBkpDir, ScriptConsts.DoubleQuotedStr(alt));
 							}
 						}
 					}
@@ -811,7 +811,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (backupEscalation)
 			{
-				ScriptConsts.AppendFormat0(sb, "-BackupEsc");
+				ScriptConsts.AppendFormat0(sb, ScriptConsts.csBackupEsc);
 			}
 			return this;
 		}
@@ -820,7 +820,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (append)
 			{
-				ScriptConsts.AppendFormat01(sb, "-FullDiffRtn", fullDiffBackupRetention);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csFullDiffRtn, fullDiffBackupRetention);
 			}
 			return this;
 		}
@@ -828,7 +828,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 		{
 			if (append)
 			{
-				ScriptConsts.AppendFormat01(sb, "-LogRtn", logBackupRetention);
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csLogRtn, logBackupRetention);
 			}
 			return this;
 		}
@@ -840,21 +840,21 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			switch (type)
 			{
 				case FileBackupType.FileBackup:
-					strType = "FileBkup";
+					strType = ScriptConsts.csDelFileBkup;
 					break;
 
 				case FileBackupType.FileReport:
-					strType = "FileRpt";
+					strType = ScriptConsts.csDelFileRpt;
 					break;
 
 				default:
-					strType = "FileAny";
+					strType = ScriptConsts.csDelFileAny;
 					break;
 			}
 			// The device type is written as its upper-cased enum name. Any FileBackupType other
 			// than backup or report is treated as "FileAny".
-			ScriptConsts.AppendFormat(sb, "{0} {1} {2} {3} {4} ", "-MAINTDEL", "-DelDeviceType",
-				deviceType.ToString().ToUpperInvariant(), "-DELTYPE", strType);
+			ScriptConsts.AppendFormat(sb, "{0} {1} {2} {3} {4} ", ScriptConsts.csMaintDel, ScriptConsts.csPhisycalDestinationType,
+				deviceType.ToString().ToUpperInvariant(), ScriptConsts.csDelType, strType);
 
 			return this;
 		}
@@ -864,8 +864,8 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			{
 				// The placeholders are used out of order so that "-DELUSEAGE" comes first. For
 				// example, 3 and "day" give: -DELUSEAGE -DELUNIT "3" -DELUNITTYPE "DAYS".
-				ScriptConsts.AppendFormat(sb, "{4} {0} \"{1}\" {2} \"{3}S\" ", "-DELUNIT", olderThanTimeUnits, "-DELUNITTYPE",
-					olderThanTimeUnitType.ToUpperInvariant(), "-DELUSEAGE");
+				ScriptConsts.AppendFormat(sb, "{4} {0} \"{1}\" {2} \"{3}S\" ", ScriptConsts.csDelUnit, olderThanTimeUnits, ScriptConsts.csDelUnitType,
+					olderThanTimeUnitType.ToUpperInvariant(), ScriptConsts.csDelUseage);
 			}
 			return this;
 		}
@@ -878,30 +878,30 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			{
 				if (!string.IsNullOrEmpty(filePath))
 				{
-					ScriptConsts.AppendFormat0(sb, "-DELFILE");
-					ScriptConsts.AppendFormat01(sb, "-DELFILEPATH", ScriptConsts.DoubleQuotedStr(filePath));
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csDelFile);
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csDelFilePath, ScriptConsts.DoubleQuotedStr(filePath));
 				}
 			}
 			else
 			{
 				if (cleanSubFolders)
 				{
-					ScriptConsts.AppendFormat0(sb, "-DELSUBFOLDERS");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csDelSubFolders);
 					// "-DelEmptyFolder" is only written together with "-DELSUBFOLDERS".
 					if (deleteEmptyFolder)
 					{
-						ScriptConsts.AppendFormat0(sb, "-DelEmptyFolder");
+						ScriptConsts.AppendFormat0(sb, ScriptConsts.csDeleteEmptyFolder);
 					}
 				}
 
 				if (!string.IsNullOrEmpty(fileExtension))
 				{
-					ScriptConsts.AppendFormat01(sb, "-DELEXTENSION", ScriptConsts.DoubleQuotedStr(fileExtension));
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csDelExtension, ScriptConsts.DoubleQuotedStr(fileExtension));
 				}
 
 				if (!string.IsNullOrEmpty(folderPath))
 				{
-					ScriptConsts.AppendFormat01(sb, "-DELFOLDER", ScriptConsts.DoubleQuotedStr(folderPath));
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csDelFolder, ScriptConsts.DoubleQuotedStr(folderPath));
 				}
 			}
 			return this;
@@ -913,20 +913,20 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// also requires a user.
 			if (enabled && !string.IsNullOrEmpty(host))
 			{
-				ScriptConsts.AppendFormat01(sb, "-SDHost", ScriptConsts.DoubleQuotedStr(host));
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csSmartDiskHost, ScriptConsts.DoubleQuotedStr(host));
 
 				if (port > 0)
 				{
-					ScriptConsts.AppendFormat01(sb, "-SDPort", port);
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csSmartDiskPort, port);
 				}
 
 				if (!string.IsNullOrEmpty(client))
 				{
-					ScriptConsts.AppendFormat01(sb, "-SDUser", ScriptConsts.DoubleQuotedStr(client));
+					ScriptConsts.AppendFormat01(sb, ScriptConsts.csSmartDiskUsername, ScriptConsts.DoubleQuotedStr(client));
 
 					if (!string.IsNullOrEmpty(pwd))
 					{
-						ScriptConsts.AppendFormat01(sb, "-SDPwd", ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(pwd)));
+						ScriptConsts.AppendFormat01(sb, ScriptConsts.csSmartDiskPassword, ScriptConsts.DoubleQuotedStr(Crypt.EncryptKey(pwd)));
 					}
 				}
 			}
@@ -939,17 +939,17 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			{
 				if (dupBackup)
 				{
-					ScriptConsts.AppendFormat0(sb, "-SDDupBk");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csSmartDiskDublicateBackup);
 				}
 
 				if (advProseccing)
 				{
-					ScriptConsts.AppendFormat0(sb, "-SDAdvPrs");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csSmartDiskAdvProccessing);
 				}
 
 				if (notDupResores)
 				{
-					ScriptConsts.AppendFormat0(sb, "-SDFstRstr");
+					ScriptConsts.AppendFormat0(sb, ScriptConsts.csSmartDiskDoNotDudlicateForResores);
 				}
 			}
 			return this;
