@@ -213,9 +213,9 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			}
 			return this;
 		}
-		public SqlBackupBuilder AppendCreateSubFolder(bool ñreateSubFolder)
+		public SqlBackupBuilder AppendCreateSubFolder(bool createSubFolder)
 		{
-			if (ñreateSubFolder)
+			if (createSubFolder)
 			{
 				ScriptConsts.AppendFormat0(sb, ScriptConsts.csCrBkSubDir);
 			}
