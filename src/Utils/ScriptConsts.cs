@@ -736,7 +736,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
         /// </summary>
         public static string EscapeString(string s)
         {
-            return EscapeString((IEnumerable<char>)s, '\'');
+            return EscapeString(s, '\'');
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
         /// </summary>
         public static string QuoteString(string s)
         {
-            return EscapeString((IEnumerable<char>)s, ']');
+            return EscapeString(s, ']');
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 
 		public SqlBackupBuilder Clone()
 		{
-			var newBackupBuilder = new SqlBackupBuilder(); ;
+			var newBackupBuilder = new SqlBackupBuilder();
 			// The copy holds its own buffer, so appending to either builder leaves the other
 			// unchanged.
 			newBackupBuilder.sb.Append(sb.ToString());
@@ -778,9 +778,8 @@ namespace Quest.MaintenancePlan.Interfaces.Utils
 			// for backups is FILE. It is invalid when the backups are saved to other devices or media.
 			if (backupMedia == EnumBackupDeviceType.Disk)
 			{
-				// SelfContained maps to 0 and every other set maps to 1. The comparison
-				// is made on the underlying integer values.
-				ScriptConsts.AppendFormat01(sb, ScriptConsts.csSingleFile, (int)backupSet == (int)SmartDiffBackupSet.SelfContained ? 0 : 1);
+				// SelfContained maps to 0 and every other set maps to 1.
+				ScriptConsts.AppendFormat01(sb, ScriptConsts.csSingleFile, backupSet == SmartDiffBackupSet.SelfContained ? 0 : 1);
 				if (backupSet == SmartDiffBackupSet.SeparateBackup)
 				{
 					if (verifyExistsPrior)
