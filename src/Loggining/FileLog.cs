@@ -76,13 +76,8 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     private void EmitOutLine(IFormatProvider provider, string message, params object[] args)
     {
-      bool forLock = false;
-      object obj = null;
-
-      try
+      lock (this.SyncRoot)
       {
-        Monitor.Enter(obj = this.SyncRoot, ref forLock);
-
         if (this.fs == null && !this.Disposed)
         {
           FileMode fm = FileMode.Create;
@@ -109,13 +104,6 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
           {
             this.mutex.ReleaseMutex();
           }
-        }
-      }
-      finally
-      {
-        if (forLock)
-        {
-          Monitor.Exit(obj);
         }
       }
     }

@@ -1,7 +1,6 @@
 namespace Quest.MaintenancePlan.Interfaces.Loggining
 {
   using System;
-  using System.Threading;
 
   /// <summary>
   /// Base for loggers. Each level is gated by its Is...Enabled flag, and all of them start false,
@@ -61,29 +60,19 @@ namespace Quest.MaintenancePlan.Interfaces.Loggining
 
     /// <summary>
     /// Disposed is checked before and after taking SyncRoot so that concurrent Dispose calls run
-    /// Free once. The lock is released only if Monitor.Enter actually took it.
+    /// Free once.
     /// </summary>
     private void Dispose(bool disposing)
     {
-      bool forLock = false;
-      object obj = null;
       if (disposing && !this.Disposed)
       {
-        try
+        lock (this.SyncRoot)
         {
-          Monitor.Enter(obj = this.SyncRoot, ref forLock);
           if (!this.Disposed)
           {
             this.Free();
 
             this.Disposed = true;
-          }
-        }
-        finally
-        {
-          if (forLock)
-          {
-            Monitor.Exit(obj);
           }
         }
       }
